@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Every repeatRate seconds, clones this object at startingPosition and tweens the clone diagonally
+/// by (+10, +10) over duration seconds.
+/// </summary>
+public class balasenemigo : MonoBehaviour
+{
+    public Vector2 startingPosition;
+    public float duration = 20f;
+    public float repeatRate = 10f;
+    private bool isMoving = false;
+
+    private void Start()
+    {
+        InvokeRepeating("MoveObject", 0f, repeatRate);
+    }
+
+    private void MoveObject()
+    {
+        if (!isMoving)
+        {
+            isMoving = true;
+            // The clone also carries this script, so its own Start begins another repeating spawn.
+            GameObject newObject = Instantiate(gameObject, startingPosition, Quaternion.identity);
+            // Mover la instancia del objeto desde la posición inicial hacia la posición deseada
+            iTween.MoveTo(newObject, iTween.Hash("x", startingPosition.x + 10f, "y", startingPosition.y + 10f, "time", duration, "oncomplete", "DestroyObject", "oncompletetarget", newObject));
+        }
+    }
+
+    private void DestroyObject()
+    {
+        Destroy(gameObject);
+        isMoving = false;
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members and does nothing when attached.
+/// </summary>
+public class counter2attack : MonoBehaviour
+{
+
+
+
+
+}
