@@ -21,8 +21,6 @@ public class Comprar : MonoBehaviour
 
     void Start()
     {
-        // Coins are read once, so coins gained elsewhere in this scene after Start are not seen
-        // here.
         score = PlayerPrefs.GetInt("score", 0); // Recuperar el puntaje guardado o asignar un valor por defecto si no se ha guardado aún
         // Writes the default 0 so the key exists before any purchase.
         PlayerPrefs.SetInt(nombreVariableComprado, PlayerPrefs.GetInt(nombreVariableComprado, 0));
@@ -31,6 +29,9 @@ public class Comprar : MonoBehaviour
 
     void Update()
     {
+        // Reads the saved coins every frame, as countercoins does, so another item's purchase is
+        // not undone by a stale copy.
+        score = PlayerPrefs.GetInt("score", 0);
         // Recomputed every frame, so clearing saves re-shows the button without a reload.
         if (PlayerPrefs.GetInt(nombreVariableComprado, 0) == 1)
         {
@@ -46,8 +47,6 @@ public class Comprar : MonoBehaviour
 
         if (timeSinceLastSave >= saveInterval) // Si ha pasado el intervalo de tiempo definido
         {
-            // Saves this object's coin copy every second, overwriting "score" with whatever it
-            // last loaded or spent.
             SaveScore(); // Guardar el puntaje
             timeSinceLastSave = 0f; // Reiniciar el tiempo desde la última vez que se guardó el puntaje
         }

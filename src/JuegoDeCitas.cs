@@ -275,9 +275,13 @@ public class JuegoDeCitas : MonoBehaviour
 
 
 
-        // Shows the line at the new index without advancing contador, so the next click repeats it
-        // once.
-        textoHistoria.text = dialogoCita[contador];
+        // A choice that goes on shows the line at the new index and moves past it; an ending keeps
+        // its own text.
+        if (citaProgramada)
+        {
+            textoHistoria.text = dialogoCita[contador];
+            contador += 1;
+        }
     }
 
     public void Opcion2()
@@ -328,7 +332,11 @@ public class JuegoDeCitas : MonoBehaviour
 
 
         // Indexes dialogoCita directly; contador must stay below its length of 48.
-        textoHistoria.text = dialogoCita[contador];
+        if (citaProgramada)
+        {
+            textoHistoria.text = dialogoCita[contador];
+            contador += 1;
+        }
     }
 
     /// <summary>

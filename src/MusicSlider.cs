@@ -14,8 +14,8 @@ public class MusicSlider : MonoBehaviour
     {
         slider.value = PlayerPrefs.GetFloat("volumenAudio", 0.5f);
         AudioListener.volume = slider.value;
-        // sliderValue is not loaded from the saved volume here, so the icon checks the inspector
-        // value.
+        // The icon follows the volume just loaded, even when the slider already held it.
+        sliderValue = slider.value;
         RevisarSiEstoyMute();
     }
 
