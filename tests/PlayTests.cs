@@ -73,7 +73,7 @@ public class PlayTests : GameTest
         Engine.Run(0.05f);
         Assert.True(spawner == null);
         Engine.Run(2f);
-        Assert.Equal(1, Tagged("coins").Length);
+        Assert.Single(Tagged("coins"));
 
         Engine.Boot("juego");
         Assert.Equal(6, PlayerPrefs.GetInt("score"));
@@ -110,7 +110,7 @@ public class PlayTests : GameTest
 
         Engine.Run(0.5f);
         Assert.True(bullet == null);
-        Assert.Equal(1, Tagged("bullet").Length);
+        Assert.Single(Tagged("bullet"));
 
         var heart = Make<movcorazon>();
         heart.speed = 2f;
@@ -244,7 +244,7 @@ public class PlayTests : GameTest
         AssertNear(new Vector3(4f, 2f, 0f), attacks[1].transform.position);
         AssertNear(new Vector3(1f, 2f, 0f), attacks[0].transform.position);
         Engine.Run(5f);
-        Assert.Equal(0, Tagged("attack2").Length);
+        Assert.Empty(Tagged("attack2"));
     }
 
     [Fact]
@@ -256,7 +256,7 @@ public class PlayTests : GameTest
         extra.distanciaX = 2f;
         extra.delayEntreInstancias = 1f;
         Press(KeyCode.C);
-        Assert.Equal(0, Tagged("extra").Length);
+        Assert.Empty(Tagged("extra"));
 
         Engine.Run(1f);
         Press(KeyCode.C);
