@@ -21,16 +21,17 @@ public class balasenemigo : MonoBehaviour
         if (!isMoving)
         {
             isMoving = true;
-            // The clone also carries this script, so its own Start begins another repeating spawn.
             GameObject newObject = Instantiate(gameObject, startingPosition, Quaternion.identity);
+            // The clone also carries this script; disabled, its Start never begins another spawn.
+            newObject.GetComponent<balasenemigo>().enabled = false;
             // Mover la instancia del objeto desde la posición inicial hacia la posición deseada
-            iTween.MoveTo(newObject, iTween.Hash("x", startingPosition.x + 10f, "y", startingPosition.y + 10f, "time", duration, "oncomplete", "DestroyObject", "oncompletetarget", newObject));
+            iTween.MoveTo(newObject, iTween.Hash("x", startingPosition.x + 10f, "y", startingPosition.y + 10f, "time", duration, "oncomplete", "DestroyObject", "oncompletetarget", gameObject, "oncompleteparams", newObject));
         }
     }
 
-    private void DestroyObject()
+    private void DestroyObject(GameObject newObject)
     {
-        Destroy(gameObject);
+        Destroy(newObject);
         isMoving = false;
     }
 }

@@ -126,20 +126,23 @@ public class PatternTests : GameTest
     }
 
     [Fact]
-    public void DiagonalBulletsTweenFromTheStartToTenUpRightAndAreRemovedOnArrival()
+    public void DiagonalBulletsTweenOneAtATimeFromTheStartToTenUpRightAndAreRemovedOnArrival()
     {
         var spawner = Make<balasenemigo>("diagonal");
         spawner.startingPosition = new Vector2(1f, 1f);
-        spawner.duration = 1f;
+        (spawner.duration, spawner.repeatRate) = (1f, 2f);
         Frame();
         var bullet = Tagged("diagonal")[1];
         AssertNear(new Vector3(1f, 1f, 0f), bullet.transform.position);
 
         Engine.Run(0.5f);
         AssertNear(new Vector3(6f, 6f, 0f), bullet.transform.position, 0.1f);
+        Assert.Equal(2, Tagged("diagonal").Length);
         Engine.Run(0.55f);
         Assert.True(bullet == null);
         Assert.True(spawner != null);
+        Engine.Run(1f);
+        AssertNear(new Vector3(1.5f, 1.5f, 0f), Tagged("diagonal").Single(o => o != spawner.gameObject).transform.position, 0.1f);
     }
 
     [Fact]

@@ -95,12 +95,15 @@ namespace UnityEngine
             return Engine.objects.Where(o => o.active && o.tag == tag).ToArray();
         }
 
-        /// <summary>Calls the named method, private ones too, on each behaviour of this object.</summary>
-        public void SendMessage(string methodName)
+        /// <summary>
+        /// Calls the named method, private ones too, with value if it takes one, on each behaviour of
+        /// this object.
+        /// </summary>
+        public void SendMessage(string methodName, object value = null)
         {
             foreach (var behaviour in components.OfType<MonoBehaviour>().ToList())
             {
-                Engine.Call(behaviour, methodName);
+                Engine.Call(behaviour, methodName, value);
             }
         }
 

@@ -11,6 +11,7 @@ public class iTween : MonoBehaviour
     float duration, elapsed;
     string onComplete;
     GameObject onCompleteTarget;
+    object onCompleteParams;
     bool moving;
 
     /// <summary>Turns name, value pairs into a Hashtable.</summary>
@@ -26,7 +27,8 @@ public class iTween : MonoBehaviour
 
     /// <summary>
     /// Moves target in a straight line from where it is to "x" and "y" (other axes kept) over "time"
-    /// seconds, then sends "oncomplete" to "oncompletetarget", or to target when none is given.
+    /// seconds, then sends "oncomplete" with "oncompleteparams" to "oncompletetarget", or to target
+    /// when none is given.
     /// </summary>
     public static void MoveTo(GameObject target, Hashtable args)
     {
@@ -36,6 +38,7 @@ public class iTween : MonoBehaviour
         tween.duration = Number(args, "time", 1f);
         tween.onComplete = args["oncomplete"] as string;
         tween.onCompleteTarget = args["oncompletetarget"] as GameObject ?? target;
+        tween.onCompleteParams = args["oncompleteparams"];
         tween.moving = true;
     }
 
@@ -54,7 +57,7 @@ public class iTween : MonoBehaviour
             moving = false;
             if (onComplete != null)
             {
-                onCompleteTarget.SendMessage(onComplete);
+                onCompleteTarget.SendMessage(onComplete, onCompleteParams);
             }
         }
     }
