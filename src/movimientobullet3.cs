@@ -13,6 +13,7 @@ public class movimientobullet3 : MonoBehaviour
     public float velocidadInicial = 1f;
     public float velocidadCambioDireccion = 1f;
     private float tiempoUltimaAparicion;
+    private float tiempoInicio;
     private Rigidbody2D rb2d;
     // Start is called before the first frame update
     void Start()
@@ -20,6 +21,8 @@ public class movimientobullet3 : MonoBehaviour
          rb2d = GetComponent<Rigidbody2D>();
         // Backdating the last spawn lets C work straight away.
         tiempoUltimaAparicion = -tiempoEspera;
+        // The turn counts from here, not from that backdated spawn.
+        tiempoInicio = Time.time;
         // Lifetime is tiempoEspera plus 10 seconds, 14 by default.
         Destroy(gameObject, tiempoEspera + 10f);
     }
@@ -39,7 +42,7 @@ public class movimientobullet3 : MonoBehaviour
     void FixedUpdate()
     {
         // A spawn resets this timer, so pressing C sends it right again.
-        if (Time.time - tiempoUltimaAparicion >= 10f)
+        if (Time.time - Mathf.Max(tiempoUltimaAparicion, tiempoInicio) >= 10f)
             {
                 // Leftward speed is the two values summed, 2 by default.
                 rb2d.velocity = Vector2.left * (velocidadInicial + velocidadCambioDireccion);

@@ -272,6 +272,7 @@ public class PlayTests : GameTest
         mover.prefab = Prefab("shot", typeof(movimientobullet3prefab));
         mover.prefab.GetComponent<movimientobullet3prefab>().delay = 3f;
         Press(KeyCode.C);
+        var idle = Make<Rigidbody2D>().gameObject.AddComponent<movimientobullet3>();
         var shot = Tagged("shot").Single();
         AssertNear(new Vector3(1f, 0f, 0f), shot.transform.position);
 
@@ -284,6 +285,7 @@ public class PlayTests : GameTest
 
         Engine.Run(6.85f);
         Assert.Equal(9.95f, mover.transform.position.x, 0.1f);
+        Assert.Equal(9.95f, idle.transform.position.x, 0.1f);
         Engine.Run(1.05f);
         Assert.Equal(8f, mover.transform.position.x, 0.1f);
         Engine.Run(3.1f);
