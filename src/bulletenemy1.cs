@@ -25,7 +25,7 @@ public class bulletenemy1 : MonoBehaviour
             Instantiate(prefab, spawnPosition, Quaternion.identity);
         }
 
-        // Rotates only once every 2 s, by rotationSpeed times that frame's deltaTime.
+        // Rotates once every 2 s, by rotationSpeed degrees a second times those 2 s.
         InvokeRepeating("MoveObjectsOut", 2f, 2f);
         // After 20 s every "CircleObject" in the scene is destroyed, including ones this spawner
         // did not create.
@@ -37,7 +37,7 @@ public class bulletenemy1 : MonoBehaviour
         foreach (GameObject spawnedObject in GameObject.FindGameObjectsWithTag("CircleObject"))
         {
             // Gira el objeto alrededor del padre en lugar de mover su posición.
-            spawnedObject.transform.RotateAround(transform.position, Vector3.forward, rotationSpeed * Time.deltaTime);
+            spawnedObject.transform.RotateAround(transform.position, Vector3.forward, rotationSpeed * 2f);
         }
     }
 

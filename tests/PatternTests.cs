@@ -97,7 +97,7 @@ public class PatternTests : GameTest
     {
         var circle = Make<bulletenemy1>(x: 1f, y: 1f);
         circle.prefab = Prefab("CircleObject");
-        (circle.radius, circle.objectsCount, circle.rotationSpeed) = (2f, 4, 900f);
+        (circle.radius, circle.objectsCount, circle.rotationSpeed) = (2f, 4, 7.5f);
         Frame();
         var bullets = Tagged("CircleObject");
         AssertNear(new Vector3(3f, 1f, 0f), bullets[0].transform.position);
