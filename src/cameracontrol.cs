@@ -65,22 +65,21 @@ public class cameracontrol : MonoBehaviour
     }
 
     /// <summary>
-    /// A click moves only one frame's worth, buttonUpSpeed times deltaTime, so each click is a very
-    /// small step.
+    /// A click moves buttonUpSpeed units, as much as one second of the held key.
     /// </summary>
     void UpButtonOnClick()
     {
-        currentHeight += buttonUpSpeed * Time.deltaTime;
+        currentHeight += buttonUpSpeed;
         currentHeight = Mathf.Clamp(currentHeight, minHeight, maxHeight);
         transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
     }
 
     /// <summary>
-    /// Same single-frame step downward, clamped at minHeight.
+    /// Same step downward, buttonDownSpeed units, clamped at minHeight.
     /// </summary>
     void DownButtonOnClick()
     {
-        currentHeight -= buttonDownSpeed * Time.deltaTime;
+        currentHeight -= buttonDownSpeed;
         currentHeight = Mathf.Clamp(currentHeight, minHeight, maxHeight);
         transform.position = new Vector3(transform.position.x, currentHeight, transform.position.z);
     }

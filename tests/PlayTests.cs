@@ -357,12 +357,12 @@ public class PlayTests : GameTest
         Input.ReleaseKey(KeyCode.DownArrow);
         Assert.Equal(8f, camera.transform.position.y, 0.01f);
         camera.downButton.onClick.Invoke();
-        Assert.Equal(8f - 2f * Dt, camera.transform.position.y, 0.001f);
+        Assert.Equal(6f, camera.transform.position.y, 0.001f);
 
         Input.ScrollWheel(-5f);
         Frame();
         Assert.Equal(1f, camera.transform.position.y);
         camera.upButton.onClick.Invoke();
-        Assert.Equal(1f + Dt, camera.transform.position.y, 0.001f);
+        Assert.Equal(2f, camera.transform.position.y, 0.001f);
     }
 }
