@@ -15,8 +15,8 @@ public class EquiparskinEscenario : MonoBehaviour
 
     private void Start()
     {
-        // With nothing saved, skin 0 is the default scenery.
-        savedNumberE = PlayerPrefs.GetInt(SAVED_NUMBER_KEYE, 0);
+        // With nothing saved, skin 1 is the default scenery, as Equiparescenario shows it.
+        savedNumberE = PlayerPrefs.GetInt(SAVED_NUMBER_KEYE, 1);
 
         if (savedNumberE == skin)
         {
@@ -35,9 +35,9 @@ public class EquiparskinEscenario : MonoBehaviour
     {
         // Reading PlayerPrefs every frame lets this button react when a sibling button saves a
         // different skin.
-        if (savedNumberE != PlayerPrefs.GetInt(SAVED_NUMBER_KEYE, 0))
+        if (savedNumberE != PlayerPrefs.GetInt(SAVED_NUMBER_KEYE, 1))
         {
-            savedNumberE = PlayerPrefs.GetInt(SAVED_NUMBER_KEYE, 0);
+            savedNumberE = PlayerPrefs.GetInt(SAVED_NUMBER_KEYE, 1);
 
             if (savedNumberE == skin)
             {

@@ -29,13 +29,17 @@ public class Equiparskinattack : MonoBehaviour
         myButton.onClick.AddListener(OnButtonClick);
     }
 
+    void Update()
+    {
+        // Another button's click saves its own skin, so every label follows the saved one.
+        myText.text = PlayerPrefs.GetInt(SAVED_NUMBER_KEYbullet, 1) == skin ? "Seleccionado" : "Seleccionable";
+    }
+
     void OnButtonClick()
     {
         savedNumberbullet = skin;
         PlayerPrefs.SetInt(SAVED_NUMBER_KEYbullet, savedNumberbullet);
 
-        // Only this button's label changes; other buttons keep "Seleccionado" until the scene
-        // reloads.
         myText.text = "Seleccionado";
     }
 }

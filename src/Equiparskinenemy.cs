@@ -29,10 +29,14 @@ public class Equiparskinenemy : MonoBehaviour
         myButton.onClick.AddListener(OnButtonClick);
     }
 
+    private void Update()
+    {
+        // Another button's click saves its own skin, so every label follows the saved one.
+        myText.text = PlayerPrefs.GetInt(SAVED_NUMBER_KEYenemy, 1) == skin ? "Seleccionado" : "Seleccionable";
+    }
+
     private void OnButtonClick()
     {
-        // Other buttons keep their label until their own Start runs again, so more than one can
-        // read "Seleccionado" at once.
         savedNumberenemy = skin;
 
         PlayerPrefs.SetInt(SAVED_NUMBER_KEYenemy, savedNumberenemy);

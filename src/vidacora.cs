@@ -27,8 +27,7 @@ public class vidacora : MonoBehaviour
                 return;
             }
             actualVida -= daño;
-            // The bar and text are refreshed only when health changes. A later clamp in Update is
-            // not shown until the next change.
+            // The bar and text are refreshed only when health changes.
             UpdateHealthBar();
             StartCoroutine(TiempoInmortal());
         }
@@ -74,7 +73,7 @@ public class vidacora : MonoBehaviour
 
     public void DarVida(float vida)
     {
-        actualVida += vida;
+        actualVida = Mathf.Min(actualVida + vida, maxVida);
         UpdateHealthBar();
     }
 

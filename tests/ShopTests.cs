@@ -129,7 +129,7 @@ public class ShopTests : GameTest
     {
         var (buttons, labels) = Buttons<EquiparskinEscenario>(2);
         Frame();
-        Assert.Equal(new[] { "N", "N" }, labels.Select(l => l.text));
+        Assert.Equal(new[] { "S", "N" }, labels.Select(l => l.text));
 
         ButtonOf(buttons[1]).onClick.Invoke();
         Frame();
@@ -184,8 +184,9 @@ public class ShopTests : GameTest
         var (buttons, labels) = Buttons<Equiparskinenemy>(3);
         Frame();
         ButtonOf(buttons[2]).onClick.Invoke();
+        Frame();
         Assert.Equal(3, PlayerPrefs.GetInt("SavedNumberenemy"));
-        Assert.Equal(new[] { "Seleccionado", "Seleccionable", "Seleccionado" }, labels.Select(l => l.text));
+        Assert.Equal(new[] { "Seleccionable", "Seleccionable", "Seleccionado" }, labels.Select(l => l.text));
 
         var enemy = Make<SpriteRenderer>().gameObject.AddComponent<skinenemy>();
         enemy.sprite3 = new Sprite();
