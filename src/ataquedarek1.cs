@@ -64,7 +64,7 @@ public class ataquedarek1 : MonoBehaviour
         Vector3 attackPosition = transform.position + new Vector3(attackDistanceX, attackDistanceY, 0f);
         // directionattack is used as the Z rotation in degrees, e.g. 90 turns the attack a quarter
         // turn counter-clockwise.
-        GameObject attackinstance = Instantiate(attack, attackPosition, Quaternion.Euler(0f, 0f, directionattack));
+        Instantiate(attack, attackPosition, Quaternion.Euler(0f, 0f, directionattack));
         yield return new WaitForSeconds(delayAttack);
         isAttacking = false;
 

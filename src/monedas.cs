@@ -17,7 +17,7 @@ public class monedas : MonoBehaviour
         float y = Random.Range(MinY,MaxY);
 
         Vector3 pos = new Vector3(x,y,0);
-        GameObject esoto = Instantiate(prefab,pos,Quaternion.identity);
+        Instantiate(prefab,pos,Quaternion.identity);
 
     }
 
