@@ -12,7 +12,7 @@ public class ataquedarek1 : MonoBehaviour
     public float delayAttack;
     public bool isAttacking;
     private float delay;
-    private float delay1;
+    private float elapsedTime;
     public int directionattack;
     public float attackDistanceX;
     public float attackDistanceY;
@@ -33,17 +33,17 @@ public class ataquedarek1 : MonoBehaviour
 
     private void Update()
     {
-        delay1 += Time.deltaTime;
+        elapsedTime += Time.deltaTime;
 
         // attackTriggered keeps the coroutine from being started again on every later frame.
-        if (delay1 >= 1f && !attackTriggered)
+        if (elapsedTime >= 1f && !attackTriggered)
         {
             StartCoroutine(Attack1());
             attackTriggered = true;
         }
         // Must stay above 1.2 s plus delayAttack, or the object is destroyed before the attack
         // finishes.
-        if (delay1 >= 3.5f)
+        if (elapsedTime >= 3.5f)
         {
             Destroy(gameObject);
         }

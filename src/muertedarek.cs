@@ -3,7 +3,7 @@ using UnityEngine;
 public class muertedarek : MonoBehaviour
 {
     private int darekdie;
-    private float timeSinceLastSave;
+    private float timeSinceStart;
     private float saveInterval = 1f;
 
    void Start()
@@ -19,11 +19,11 @@ public class muertedarek : MonoBehaviour
         PlayerPrefs.SetInt("darekdie", darekdie);
         PlayerPrefs.Save();
 
-        timeSinceLastSave += Time.deltaTime;
+        timeSinceStart += Time.deltaTime;
 
         // Quits the application 40 seconds after the scene starts; it does nothing inside the
         // editor.
-        if (timeSinceLastSave >= 40f)
+        if (timeSinceStart >= 40f)
         {
             Application.Quit();
         }
