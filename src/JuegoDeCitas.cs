@@ -194,7 +194,7 @@ public class JuegoDeCitas : MonoBehaviour
 
         
         //Nombres de todos los personajes en todos los momentos
-        if(contador == 1 || contador == 2 || contador == 3 || contador == 5 || contador == 7 || contador == 8 || contador == 9 || contador == 10 || contador == 11 || contador == 14 || contador == 17 || contador == 31 || contador == 44 || contador == 47 || contador == 44 || contador == 48 || contador == 30 )
+        if(contador == 1 || contador == 2 || contador == 3 || contador == 5 || contador == 7 || contador == 8 || contador == 9 || contador == 10 || contador == 11 || contador == 14 || contador == 17 || contador == 31 || contador == 44 || contador == 47 || contador == 48 || contador == 30 )
         {
             Name.text = "Narrador";   
             perritoculon.transform.localScale = new Vector3(313, 324, 1);
